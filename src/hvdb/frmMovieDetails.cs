@@ -8,7 +8,7 @@ namespace hvdb
 {
     public partial class frmMovieDetails : Form
     {
-        private Language lang;
+        public Language lang;
 
         private frmMain parent;
         /* 
