@@ -64,11 +64,11 @@ namespace hvdb
             String[] exclude = ex.Split(delimiters);
             
             for ( i = 0; i < exclude.Length; i++) {
-                // Prefixing with the root turns entries into full paths that compare with
-                // GetDirectories output. So only immediate subfolders of dir can be excluded, and
-                // only by exact, case-sensitive match. An empty exclude string yields dir plus a
-                // backslash, which matches no folder.
-                exclude[i] = dir + "\\" + exclude[i].ToString();
+                // Joining with the root turns entries into full paths as GetDirectories returns
+                // them, whatever the separator and whether or not dir ends with one. So only
+                // immediate subfolders of dir can be excluded, and only by exact, case-sensitive
+                // match. An empty exclude string yields dir itself, which matches no subfolder.
+                exclude[i] = Path.Combine(dir, exclude[i].ToString());
             }
                        
             // search the folders specified, and then search the selected folder

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -21,6 +22,7 @@ namespace hvdb.Tests
         const BindingFlags Members = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
         static readonly List<KeyValuePair<Type, Action<Form>>> answers = new List<KeyValuePair<Type, Action<Form>>>();
         public static readonly List<string> Messages = new List<string>();
+        static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
 
         static Harness()
         {
@@ -28,6 +30,10 @@ namespace hvdb.Tests
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(home, "config"));
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(home, "data"));
             AppDomain.CurrentDomain.ProcessExit += (s, e) => Directory.Delete(home, true);
+            Thread ui = new Thread(() => { foreach (Action action in work.GetConsumingEnumerable()) action(); });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.IsBackground = true;
+            ui.Start();
         }
 
         public static string Database
@@ -76,13 +82,15 @@ namespace hvdb.Tests
         }
 
         /// <summary>
-        /// Runs body on an STA thread of its own. A message box that no answer waits for is
-        /// closed, and its text kept in Messages.
+        /// Runs body on the one UI thread that all tests share, as Mono's forms post their events
+        /// to the thread that first used them. A message box that no answer waits for is closed,
+        /// and its text kept in Messages.
         /// </summary>
         public static void Run(Action body)
         {
             Exception error = null;
-            Thread thread = new Thread(() =>
+            ManualResetEvent done = new ManualResetEvent(false);
+            work.Add(() =>
             {
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
                 timer.Tick += (s, e) => Answer();
@@ -90,11 +98,9 @@ namespace hvdb.Tests
                 try { body(); }
                 catch (Exception ex) { error = ex is TargetInvocationException ? ex.InnerException : ex; }
                 timer.Dispose();
+                done.Set();
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.IsBackground = true;
-            thread.Start();
-            if (!thread.Join(TimeSpan.FromSeconds(60))) throw new TimeoutException("The forms did not return.");
+            if (!done.WaitOne(TimeSpan.FromSeconds(60))) throw new TimeoutException("The forms did not return.");
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
         }
 
