@@ -189,10 +189,10 @@ namespace hvdb
 
 				backWorker = new BackgroundWorker();
 				backWorker.DoWork += new DoWorkEventHandler(fs.bw_search);
-				backWorker.RunWorkerAsync();
 				backWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bw_addFoundFiles);
 				backWorker.WorkerReportsProgress = true;
 				backWorker.ProgressChanged += new ProgressChangedEventHandler(bw_progChanged);
+				backWorker.RunWorkerAsync();
 			}
 
 		}
