@@ -26,8 +26,12 @@ namespace hvdb.Tests
                 Run(() =>
                 {
                     frmMain main = new frmMain();
+                    // The next start reads what this one saved.
+                    Sett.Default.Reload();
+                    string offered = null;
                     When<frmSearchFilters>(f =>
                     {
+                        offered = f.txt2.Text;
                         f.txtFolder.Text = dir;
                         f.txt1.Text = "skip";
                         f.txt2.Text = "avi|mp4";
@@ -41,8 +45,11 @@ namespace hvdb.Tests
                         .Where(row => row.ForeColor == System.Drawing.Color.Green)
                         .Select(row => row.Text + " " + row.SubItems[5].Text).OrderBy(s => s).ToArray();
                     Assert.Equal(new[] { "0 " + Path.Combine(dir, "sub") + "\\deeper.mp4", "0 " + dir + "\\new.avi" }, found);
-                    Assert.True(scan.Enabled);
+                    Assert.Equal("avi|mpg|mpeg|mov|mp4|wmv", offered);
+                    Sett.Default.Reload();
                     Assert.Equal(dir, Sett.Default.default_location);
+                    Assert.Equal("skip", Sett.Default.default_exclude_dirs);
+                    Assert.Equal("avi|mp4", Sett.Default.default_include_types);
                 });
             }
             finally

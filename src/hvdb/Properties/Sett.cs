@@ -12,6 +12,17 @@ namespace hvdb.Properties
             get { return defaultInstance; }
         }
 
+        /// <summary>
+        /// Mono writes a setting that still holds its default value as empty, so each one is set
+        /// before saving.
+        /// </summary>
+        public override void Save()
+        {
+            foreach (System.Configuration.SettingsProperty property in Properties)
+                this[property.Name] = this[property.Name];
+            base.Save();
+        }
+
         [System.Configuration.UserScopedSetting()]
         [System.Configuration.DefaultSettingValue("sv")]
         public string default_lang
