@@ -119,10 +119,11 @@ namespace hvdb
 					string fn = Path.GetFileName(lvwMovies.SelectedItems[0].SubItems[5].Text.ToString());
 					string flen = lvwMovies.SelectedItems[0].SubItems[2].Text.ToString();
 					string fdate = lvwMovies.SelectedItems[0].SubItems[1].Text.ToString();
-					string fchange = File.GetLastWriteTime(fbase).ToString();
-					string fcreate = File.GetCreationTime(fbase).ToString();
+					string fpath = lvwMovies.SelectedItems[0].SubItems[5].Text.ToString();
+					string fchange = File.GetLastWriteTime(fpath).ToString();
+					string fcreate = File.GetCreationTime(fpath).ToString();
 
-					FileProperty fp = new FileProperty(fbase, "", "", "");
+					FileProperty fp = new FileProperty(fpath, "", "", "");
 
 					if (!movie_added(fbase, fn))
 					{
