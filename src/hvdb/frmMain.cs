@@ -90,7 +90,7 @@ namespace hvdb
 				return minuteTime.ToString() + ":" + Math.Round(secondTime).ToString();
 		}
 
-		private int mins_to_secs(string mins)
+		public int mins_to_secs(string mins)
 		{
 			int i = 1;
 			if (mins.Length == (1 + 4)) i = 2;

@@ -142,9 +142,9 @@ namespace hvdb
                 DialogResult res = MessageBox.Show(lang.save_changed, lang.save, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 if (res == DialogResult.Yes)
                 {
-                    // Answering Yes saves to the database but does not call update_main, so the
-                    // main list keeps its old values. Cancel keeps the form open.
+                    // Cancel keeps the form open.
                     update_db();
+                    update_main();
                     this.Hide();
                 }
                 else if (res == DialogResult.No)
@@ -801,12 +801,12 @@ namespace hvdb
                 if (lockedB == true)
                     locked = "True";
 
-                // The length column is always written as 0, whatever the form shows. The date is
-                // wrapped in # delimiters and taken from txtDate as it stands. Title and
+                // The length column is written in seconds from the m:ss that the form shows. The
+                // date is wrapped in # delimiters and taken from txtDate as it stands. Title and
                 // description have their single quotes doubled by sql_escape.
                 works = sql.update("UPDATE `movies` SET `title` = '" + sql_escape(txtTitle.Text) + "', `description` = '" + sql_escape(txtDescription.Text)
                     + "', `shooter` = " + cboShooter.SelectedValue + ", `place` = " + cboPlace.SelectedValue
-                    + ", `important` = " + keeper + ", `indoor` = " + indoor + ", `capDate` = #" + txtDate.Text + "#, `length` = 0, `locked` = " + locked
+                    + ", `important` = " + keeper + ", `indoor` = " + indoor + ", `capDate` = #" + txtDate.Text + "#, `length` = " + parent.mins_to_secs(txtLength.Text) + ", `locked` = " + locked
                     + " WHERE `ID` = " + id, parent);
 
                 // Debug
