@@ -168,7 +168,6 @@ namespace hvdb
             // 
             // btnCancel
             // 
-            this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btnCancel.Location = new System.Drawing.Point(589, 371);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(75, 23);
@@ -493,6 +492,8 @@ namespace hvdb
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btnCancel;
+            // Setting CancelButton gives the button DialogResult.Cancel; btnCancel_Click decides instead.
+            this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.None;
             this.ClientSize = new System.Drawing.Size(718, 421);
             this.Controls.Add(this.btnPlay);
             this.Controls.Add(this.lblAdded);

@@ -145,13 +145,13 @@ namespace hvdb
                     // Cancel keeps the form open.
                     update_db();
                     update_main();
-                    this.Hide();
+                    this.Close();
                 }
                 else if (res == DialogResult.No)
-                    this.Hide();
+                    this.Close();
             }
             else
-                this.Hide();
+                this.Close();
         }
 
         private void lvwPersons_SelectedIndexChanged(object sender, EventArgs e)
@@ -240,7 +240,7 @@ namespace hvdb
         {
             update_db();
             update_main();
-            this.Hide();
+            this.Close();
             
         }
 

@@ -44,18 +44,23 @@ namespace hvdb.Tests
             Run(() =>
             {
                 frmMain main = MainWithClip();
-                frmMovieDetails details = Open(main);
-                Assert.False(C<Button>(details, "btnSave").Enabled);
-                C<TextBox>(details, "txtTitle").Text = "Beach";
-                C<ComboBox>(details, "cboPlace").SelectedIndex = 1;
-                C<ComboBox>(details, "cboShooter").SelectedIndex = 1;
-                C<CheckBox>(details, "chkKeeper").Checked = true;
-                C<ListView>(details, "lvwPersons").Items[0].Selected = true;
-                Handle(details, "lvwPersons_DoubleClick");
-                C<ListView>(details, "lvwKeywords").Items[0].Selected = true;
-                Handle(details, "lvwKeywords_DoubleClick");
-                Assert.True(C<Button>(details, "btnSave").Enabled);
-                Handle(details, "btnSave_Click");
+                bool saveOffered = true;
+                When<frmMovieDetails>(details =>
+                {
+                    saveOffered = C<Button>(details, "btnSaveClose").Enabled;
+                    C<TextBox>(details, "txtTitle").Text = "Beach";
+                    C<ComboBox>(details, "cboPlace").SelectedIndex = 1;
+                    C<ComboBox>(details, "cboShooter").SelectedIndex = 1;
+                    C<CheckBox>(details, "chkKeeper").Checked = true;
+                    C<ListView>(details, "lvwPersons").Items[0].Selected = true;
+                    Handle(details, "lvwPersons_DoubleClick");
+                    C<ListView>(details, "lvwKeywords").Items[0].Selected = true;
+                    Handle(details, "lvwKeywords_DoubleClick");
+                    C<Button>(details, "btnSaveClose").PerformClick();
+                });
+                Handle(main, "lvwMovies_DoubleClick");
+                Assert.False(saveOffered);
+                Assert.True(main.Enabled);
                 Assert.Equal("Beach", main.lvwMovies.Items[0].SubItems[3].Text);
 
                 frmMovieDetails again = Open(main);
@@ -127,20 +132,32 @@ namespace hvdb.Tests
         }
 
         [Fact]
-        public void Cancel_with_changes_saves_on_yes_and_updates_the_main_row()
+        public void Cancel_with_changes_goes_back_or_saves_on_yes_and_updates_the_main_row()
         {
             Run(() =>
             {
                 frmMain main = MainWithClip();
-                frmMovieDetails details = Open(main);
-                C<TextBox>(details, "txtTitle").Text = "Kept";
-                WhenMessage(DialogResult.Yes);
-                Handle(details, "btnCancel_Click");
-                Assert.False(details.Visible);
+                string titleAfterCancel = null;
+                bool wentBack = false;
+                When<frmMovieDetails>(details =>
+                {
+                    C<TextBox>(details, "txtTitle").Text = "Kept";
+                    WhenMessage(DialogResult.Cancel);
+                    C<Button>(details, "btnCancel").PerformClick();
+                    titleAfterCancel = Query("SELECT title FROM movies")[0][0];
+                    wentBack = details.Visible && details.DialogResult == DialogResult.None;
+                    WhenMessage(DialogResult.Yes);
+                    C<Button>(details, "btnCancel").PerformClick();
+                });
+                Handle(main, "lvwMovies_DoubleClick");
+                Assert.Equal("", titleAfterCancel);
+                Assert.True(wentBack);
+                Assert.True(main.Enabled);
                 Assert.Equal("Kept", main.lvwMovies.Items[0].SubItems[3].Text);
                 Assert.Equal("Kept", Query("SELECT title FROM movies")[0][0]);
             });
-            Assert.Equal(new[] { new Language().save + ": " + new Language().save_changed }, Messages);
+            string asked = new Language().save + ": " + new Language().save_changed;
+            Assert.Equal(new[] { asked, asked }, Messages);
         }
     }
 }

@@ -114,7 +114,8 @@ namespace hvdb.Tests
                 {
                     Action<Form> answer = answers[0].Value;
                     answers.RemoveAt(0);
-                    answer(form);
+                    // Run from the form's own message loop, so that the answer may open dialogs too.
+                    form.BeginInvoke(new Action(() => answer(form)));
                 }
                 else if (message)
                     form.DialogResult = DialogResult.Cancel;
