@@ -48,7 +48,7 @@ namespace hvdb.Tests
                 When<frmMovieDetails>(details =>
                 {
                     saveOffered = C<Button>(details, "btnSaveClose").Enabled;
-                    C<TextBox>(details, "txtTitle").Text = "Beach";
+                    C<TextBox>(details, "txtTitle").Text = "Anna's beach";
                     C<ComboBox>(details, "cboPlace").SelectedIndex = 1;
                     C<ComboBox>(details, "cboShooter").SelectedIndex = 1;
                     C<CheckBox>(details, "chkKeeper").Checked = true;
@@ -61,10 +61,10 @@ namespace hvdb.Tests
                 Handle(main, "lvwMovies_DoubleClick");
                 Assert.False(saveOffered);
                 Assert.True(main.Enabled);
-                Assert.Equal("Beach", main.lvwMovies.Items[0].SubItems[3].Text);
+                Assert.Equal("Anna's beach", main.lvwMovies.Items[0].SubItems[3].Text);
 
                 frmMovieDetails again = Open(main);
-                Assert.Equal("Beach", C<TextBox>(again, "txtTitle").Text);
+                Assert.Equal("Anna's beach", C<TextBox>(again, "txtTitle").Text);
                 Assert.Equal("Home", C<ComboBox>(again, "cboPlace").Text);
                 Assert.Equal("Anna", C<ComboBox>(again, "cboShooter").Text);
                 Assert.True(C<CheckBox>(again, "chkKeeper").Checked);

@@ -1,0 +1,43 @@
+using System.IO;
+using Xunit;
+using static hvdb.Tests.Harness;
+
+namespace hvdb.Tests
+{
+    public class RulesTests
+    {
+        [Theory]
+        [InlineData("/clips\\2024-05-01 10_20_30.avi", "2024-05-01 10:20:30")]
+        [InlineData("/clips\\party 2023-12-24.mpg", "2023-12-24 00:00:00")]
+        [InlineData("/clips\\cake 14_05_09.mov", "1950-01-01 14:05:09")]
+        [InlineData("/clips\\holiday.avi", "1950-01-01 00:00:00")]
+        public void The_capture_date_is_read_from_the_file_name_with_defaults_for_missing_parts(string path, string stamp)
+        {
+            Assert.Equal(stamp, new FileProperty(path, "", "", "").stampFromFile());
+        }
+
+        [Fact]
+        public void Lengths_go_from_seconds_to_minutes_and_back()
+        {
+            NewCatalogue();
+            Run(() =>
+            {
+                frmMain main = new frmMain();
+                foreach (int seconds in new[] { 0, 65, 754, 6000 })
+                    Assert.Equal(seconds, main.mins_to_secs((string)Call(main, "secs_to_mins", seconds)));
+                Assert.Equal("100:00", Call(main, "secs_to_mins", 6000));
+            });
+        }
+
+        [Fact]
+        public void A_missing_catalogue_is_reported_and_the_list_stays_empty()
+        {
+            NewCatalogue();
+            File.Delete(Database);
+            Run(() => Assert.Empty(new frmMain().lvwMovies.Items));
+            Assert.NotEmpty(Messages);
+            Assert.All(Messages, m => Assert.StartsWith(": " + new Language().query_error, m));
+            Assert.False(File.Exists(Database));
+        }
+    }
+}
