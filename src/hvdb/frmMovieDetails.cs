@@ -140,9 +140,9 @@ namespace hvdb
             if (changed == true)
             {
                 DialogResult res = MessageBox.Show(lang.save_changed, lang.save, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                // Cancel keeps the form open.
                 if (res == DialogResult.Yes)
                 {
-                    // Cancel keeps the form open.
                     update_db();
                     update_main();
                     this.Close();
