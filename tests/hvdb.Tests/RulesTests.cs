@@ -1,4 +1,5 @@
 using System.IO;
+using System.Windows.Forms;
 using Xunit;
 using static hvdb.Tests.Harness;
 
@@ -26,6 +27,28 @@ namespace hvdb.Tests
                 foreach (int seconds in new[] { 0, 65, 754, 6000 })
                     Assert.Equal(seconds, main.mins_to_secs((string)Call(main, "secs_to_mins", seconds)));
                 Assert.Equal("100:00", Call(main, "secs_to_mins", 6000));
+            });
+        }
+
+        [Fact]
+        public void The_date_dialog_stays_open_on_a_custom_text_that_is_no_date()
+        {
+            NewCatalogue();
+            Run(() =>
+            {
+                frmChooseDate dates = new frmChooseDate("2024-05-01 10:20:30", "", "", new frmMain(), "05/02/2024 08:00:00");
+                bool keptOpen = false;
+                When<frmChooseDate>(f =>
+                {
+                    Get<TextBox>(f, "txtCustom").Text = "yesterday";
+                    f.AcceptButton.PerformClick();
+                    keptOpen = f.DialogResult == DialogResult.None;
+                    Get<TextBox>(f, "txtCustom").Text = "05/03/2024 09:00:00";
+                    f.AcceptButton.PerformClick();
+                });
+                Assert.Equal(DialogResult.OK, dates.ShowDialog());
+                Assert.True(keptOpen);
+                Assert.Equal("05/03/2024 09:00:00", dates.selDate());
             });
         }
 
