@@ -60,8 +60,8 @@ namespace hvdb
             // The choice goes into a #date# literal, so a custom text that is no date keeps the
             // dialog open.
             DateTime date;
-            if (!DateTime.TryParse(selDate(), CultureInfo.InvariantCulture, DateTimeStyles.None, out date))
-                this.DialogResult = DialogResult.None;
+            if (DateTime.TryParse(selDate(), CultureInfo.InvariantCulture, DateTimeStyles.None, out date))
+                this.DialogResult = DialogResult.OK;
         }
     }
 }

@@ -37,17 +37,18 @@ namespace hvdb.Tests
             Run(() =>
             {
                 frmChooseDate dates = new frmChooseDate("2024-05-01 10:20:30", "", "", new frmMain(), "05/02/2024 08:00:00");
-                bool keptOpen = false;
                 When<frmChooseDate>(f =>
                 {
                     Get<TextBox>(f, "txtCustom").Text = "yesterday";
                     f.AcceptButton.PerformClick();
-                    keptOpen = f.DialogResult == DialogResult.None;
-                    Get<TextBox>(f, "txtCustom").Text = "05/03/2024 09:00:00";
-                    f.AcceptButton.PerformClick();
+                    // Answered only if the dialog is still open.
+                    When<frmChooseDate>(g =>
+                    {
+                        Get<TextBox>(g, "txtCustom").Text = "05/03/2024 09:00:00";
+                        g.AcceptButton.PerformClick();
+                    });
                 });
                 Assert.Equal(DialogResult.OK, dates.ShowDialog());
-                Assert.True(keptOpen);
                 Assert.Equal("05/03/2024 09:00:00", dates.selDate());
             });
         }
