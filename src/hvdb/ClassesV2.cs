@@ -111,10 +111,9 @@ namespace hvdb
                     
                     ListViewItem lvi_add = new ListViewItem();
                     lvi_add.Text = "0";
-                    // Keeps the first 16 characters of the culture-formatted creation time, so
-                    // that string must be at least 16 long. With a yyyy-MM-dd HH:mm:ss format this
-                    // keeps the value down to minutes.
-                    lvi_add.SubItems.Add(m.created.Substring(0, 16));
+                    // The culture-formatted creation time is shown down to minutes, in the
+                    // culture's short date and time.
+                    lvi_add.SubItems.Add(DateTime.Parse(m.created).ToString("g"));
                     lvi_add.SubItems.Add("0:00");
                     lvi_add.SubItems.Add(m.file);
                     lvi_add.SubItems.Add("");
@@ -177,8 +176,8 @@ namespace hvdb
                 }
             }
             catch (Exception e) {
-                // An error here, such as access denied, skips the remaining sibling folders at
-                // this level. Files already collected stay.
+                // An error here, such as access denied, means dir itself cannot be listed, so
+                // its subfolders are skipped. Files already collected stay.
                 System.Diagnostics.Debug.WriteLine(e);
             }
             
@@ -187,23 +186,30 @@ namespace hvdb
         void search_files(string dir, Array filter)
         {
             
-
-            foreach (string fil in filter)
+            try
             {
+                foreach (string fil in filter)
+                {
                 
-                // The pattern is "*." plus the extension. Windows matching of a three-letter
-                // extension also hits longer extensions that start with it. A type listed twice
-                // adds each file twice.
-                string[] files = Directory.GetFiles(dir, "*." + fil);
+                    // The pattern is "*." plus the extension. Windows matching of a three-letter
+                    // extension also hits longer extensions that start with it. A type listed twice
+                    // adds each file twice.
+                    string[] files = Directory.GetFiles(dir, "*." + fil);
                 
 
-                for (int i = 0; i < files.Length; i++)
-                {
+                    for (int i = 0; i < files.Length; i++)
+                    {
                     
-                    // Both times are stored as culture-formatted strings, not as DateTime.
-                    f_files.Add(new FileProperty(files[i], File.GetLastWriteTime(files[i].ToString()).ToString(), File.GetCreationTime(files[i].ToString()).ToString(), dir));
-                } 
+                        // Both times are stored as culture-formatted strings, not as DateTime.
+                        f_files.Add(new FileProperty(files[i], File.GetLastWriteTime(files[i].ToString()).ToString(), File.GetCreationTime(files[i].ToString()).ToString(), dir));
+                    } 
                 
+                }
+            }
+            catch (Exception e) {
+                // A folder whose files cannot be listed, such as one that denies access, is
+                // skipped; the scan goes on with its sibling folders.
+                System.Diagnostics.Debug.WriteLine(e);
             }
            
         }
@@ -236,7 +242,6 @@ namespace hvdb
                 // directly.
                 adapter.UpdateCommand = myCmd;
                 adapter.UpdateCommand.ExecuteNonQuery();
-                p.myConn.close();
                 
                 // Cleared on success so error always reflects the latest call.
                 error = "";
@@ -248,6 +253,10 @@ namespace hvdb
                 error = e.ToString();
                 
                 return false;
+            }
+            finally
+            {
+                p.myConn.close();
             }
         }
         
@@ -263,7 +272,6 @@ namespace hvdb
                 OleDbDataAdapter adapter = new OleDbDataAdapter();
                 adapter.InsertCommand = myCmd;
                 adapter.InsertCommand.ExecuteNonQuery();
-                p.myConn.close();
                 
                 error = "";
                 
@@ -275,6 +283,10 @@ namespace hvdb
                 error = e.ToString();
                 
                 return false;
+            }
+            finally
+            {
+                p.myConn.close();
             }
         }
         
@@ -290,7 +302,6 @@ namespace hvdb
                 OleDbDataAdapter adapter = new OleDbDataAdapter();
                 adapter.DeleteCommand = myCmd;
                 adapter.DeleteCommand.ExecuteNonQuery();
-                p.myConn.close();
                 
                 error = "";
                 
@@ -300,6 +311,10 @@ namespace hvdb
             {
                 error = e.ToString();
                 return false;
+            }
+            finally
+            {
+                p.myConn.close();
             }
         }
         
@@ -554,7 +569,7 @@ namespace hvdb
             catch (Exception e)
             {
 
-                MessageBox.Show(lang.connection_error + "\n\n" + e.Message + "\n\n" + lang.connection_error_try);
+                MessageBox.Show(lang.connection_error + "\n\n" + e.Message + "\n\n" + string.Format(lang.connection_error_try, System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + @"\Home Video Database", "Database.mdb"));
             }
         }
 

@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 using System.Windows.Forms;
 
 namespace hvdb
@@ -57,10 +56,10 @@ namespace hvdb
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            // The choice goes into a #date# literal, so a custom text that is no date keeps the
-            // dialog open.
+            // The choice is read as a date in the culture's format, so a custom text that is no
+            // date keeps the dialog open.
             DateTime date;
-            if (DateTime.TryParse(selDate(), CultureInfo.InvariantCulture, DateTimeStyles.None, out date))
+            if (DateTime.TryParse(selDate(), out date))
                 this.DialogResult = DialogResult.OK;
         }
     }

@@ -74,6 +74,7 @@ namespace hvdb
 
 			lblLanguage.Text = lang.lang_set;
 
+			u_l = l;
 			Sett.Default.default_lang = l;
 			Sett.Default.Save();
 		}
@@ -275,19 +276,33 @@ namespace hvdb
 		private void check_update()
 		{
 			WebClient web_client = new WebClient();
-			string curr_version = Assembly.GetExecutingAssembly().GetName().Version.ToString();
-			string latest_version = web_client.DownloadString("http://videocatalog.example/app/latest_version.php");
-			latest_version = latest_version.Substring(0, 7);
-			web_client.Dispose();
+			Version curr_version = Assembly.GetExecutingAssembly().GetName().Version;
+			Version latest_version;
+			string latest_release;
+			try
+			{
+				// The server answers with a four-part version; a release is named by its first three.
+				latest_version = new Version(web_client.DownloadString("http://videocatalog.example/app/latest_version.php").Trim());
+				latest_release = latest_version.ToString(3);
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(lang.query_error + "\n\n" + ex.Message);
+				return;
+			}
+			finally
+			{
+				web_client.Dispose();
+			}
 			
 			Debug.WriteLine(curr_version + ";" + latest_version);
 
 			if (curr_version != latest_version)
 			{
-				DialogResult dr = MessageBox.Show(lang.update_available + "\n\n" + latest_version.Substring(0, 5), lang.ctrl_menu_update, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+				DialogResult dr = MessageBox.Show(lang.update_available + "\n\n" + latest_release, lang.ctrl_menu_update, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
 				if (dr == DialogResult.Yes)
 				{
-					Process.Start("http://videocatalog.example/releases/" + latest_version.Substring(0, 5) + "/update-" + latest_version.Substring(0, 5) + ".exe/download");
+					Process.Start("http://videocatalog.example/releases/" + latest_release + "/update-" + latest_release + ".exe/download");
 				}
 			}
 			else
@@ -374,7 +389,7 @@ namespace hvdb
 					temp = new ListViewItem();
 
 					temp.Text = r["ID"].ToString();
-					temp.SubItems.Add(r["capDate"].ToString().Substring(0, 16));
+					temp.SubItems.Add(((DateTime)r["capDate"]).ToString("g"));
 					temp.SubItems.Add(secs_to_mins(int.Parse(r["length"].ToString())));
 					temp.SubItems.Add(r["title"].ToString());
 					temp.SubItems.Add(r["description"].ToString());
@@ -442,6 +457,10 @@ namespace hvdb
 
 				fb = fb.Replace("'", "''");
 				fn = fn.Replace("'", "''");
+				// The dates come in the culture's format; Jet reads a yyyy-MM-dd literal the same in every culture.
+				ca = DateTime.Parse(ca).ToString("yyyy-MM-dd HH:mm:ss");
+				ch = DateTime.Parse(ch).ToString("yyyy-MM-dd HH:mm:ss");
+				cr = DateTime.Parse(cr).ToString("yyyy-MM-dd HH:mm:ss");
 
 				bool res = sq.insert("INSERT INTO `movies` (`filebase`, `filename`, `shooter`, `place`, `capDate`, `changeDate`, `createDate`, `length`, `addDate`) VALUES ('" + fb + "', '" + fn + "', 0, 0, #" + ca + "#, #" + ch + "#, #" + cr + "#, " + l.ToString() + ", #" + dnow + "#)", this);
 			}

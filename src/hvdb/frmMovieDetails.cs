@@ -490,10 +490,8 @@ namespace hvdb
                     txtTitle.Text = dr["title"].ToString();
                     txtDescription.Text = dr["description"].ToString();
                     txtFilename.Text = dr["filename"].ToString();
-                    // Only the first 10 characters of the added date are kept. This throws if the
-                    // text is shorter than 10 characters, and the catch below then shows the
-                    // error.
-                    txtAdded.Text = dr["addDate"].ToString().Substring(0, 10);
+                    // Only the date part of the added date is shown, and nothing when it is empty.
+                    txtAdded.Text = dr["addDate"] is DateTime ? ((DateTime)dr["addDate"]).ToShortDateString() : "";
                     
                     // Keeper
                     if (dr["important"].ToString() == "True")
@@ -550,13 +548,14 @@ namespace hvdb
                 adapter = new OleDbDataAdapter();
                 adapter.SelectCommand = cmd;
                 DataTable ds = new DataTable();
+                cboPlace.DataSource = null;
                 cboPlace.Items.Clear();
                 // load the combo box
                 adapter.Fill(ds);
                 // Slot 0 of the list is always the "<unspecified>" entry with value 0, so a
-                // place's combo index is its row position plus one. This entry is appended on
-                // every call, and the list is never cleared here, so calling this again through
-                // set_ID adds a second "<unspecified>" entry and a second copy of every place.
+                // place's combo index is its row position plus one. The list is built anew on
+                // every call, so loading another clip through set_ID lists each place once.
+                locations.Clear();
                 locations.Add(new AddValue("<" + lang.unspecified + ">", 0));
 
                 // create a list with all places, using the place id as value and the name as display
@@ -610,7 +609,8 @@ namespace hvdb
                 parent.myConn.close();
 
                 // As with places, index 0 is the "<unspecified>" shooter with value 0, and the
-                // list grows on every call because it is not cleared.
+                // list is built anew on every call.
+                people.Clear();
                 people.Add(new AddValue("<" + lang.unspecified + ">", 0));
 
                 // create a list with all people, using the person id as value and the name as display
@@ -643,6 +643,7 @@ namespace hvdb
             {
                 MessageBox.Show(lang.query_error + "\n\n" + ex.Message);
             }
+            parent.myConn.close();
         }
 
         public void retrieve_database_keywords(int ID)
@@ -685,6 +686,7 @@ namespace hvdb
             {
                 MessageBox.Show(lang.query_error + "\n\n" + ex.Message);
             }
+            parent.myConn.close();
         }
 
         /// <summary>
@@ -802,11 +804,12 @@ namespace hvdb
                     locked = "True";
 
                 // The length column is written in seconds from the m:ss that the form shows. The
-                // date is wrapped in # delimiters and taken from txtDate as it stands. Title and
-                // description have their single quotes doubled by sql_escape.
+                // date in txtDate is read in the culture's format and wrapped in # delimiters as
+                // yyyy-MM-dd, which Jet reads the same in every culture. Title and description
+                // have their single quotes doubled by sql_escape.
                 works = sql.update("UPDATE `movies` SET `title` = '" + sql_escape(txtTitle.Text) + "', `description` = '" + sql_escape(txtDescription.Text)
                     + "', `shooter` = " + cboShooter.SelectedValue + ", `place` = " + cboPlace.SelectedValue
-                    + ", `important` = " + keeper + ", `indoor` = " + indoor + ", `capDate` = #" + txtDate.Text + "#, `length` = " + parent.mins_to_secs(txtLength.Text) + ", `locked` = " + locked
+                    + ", `important` = " + keeper + ", `indoor` = " + indoor + ", `capDate` = #" + DateTime.Parse(txtDate.Text).ToString("yyyy-MM-dd HH:mm:ss") + "#, `length` = " + parent.mins_to_secs(txtLength.Text) + ", `locked` = " + locked
                     + " WHERE `ID` = " + id, parent);
 
                 // Debug
