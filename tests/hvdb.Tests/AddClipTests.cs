@@ -1,6 +1,8 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using static hvdb.Tests.Harness;
@@ -58,6 +60,49 @@ namespace hvdb.Tests
                 Directory.Delete(dir, true);
             }
             Assert.Equal(new[] { ": " + new Language().movie_added }, Messages);
+        }
+
+        [Fact]
+        public void A_found_clip_keeps_its_modified_date_through_adding_and_saving_in_a_day_first_culture()
+        {
+            NewCatalogue();
+            string file = Path.Combine(Path.GetTempPath(), "hvdb-add-" + Guid.NewGuid().ToString("N") + ".avi");
+            File.WriteAllText(file, "");
+            File.SetLastWriteTime(file, new DateTime(2024, 5, 25, 10, 20, 30));
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+
+            try
+            {
+                Run(() =>
+                {
+                    Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
+                    frmMain main = new frmMain();
+                    main.Show();
+                    ListViewItem row = new ListViewItem(new[] { "0", "", "0:00", "clip", "", file, "False" });
+                    row.ForeColor = System.Drawing.Color.Green;
+                    main.lvwMovies.Items.Add(row);
+                    row.Selected = true;
+
+                    When<frmChooseDate>(f =>
+                    {
+                        Get<RadioButton>(f, "rdoModified").Checked = true;
+                        f.AcceptButton.PerformClick();
+                    });
+                    When<frmMovieDetails>(f =>
+                    {
+                        Get<TextBox>(f, "txtTitle").Text = "Beach";
+                        Get<Button>(f, "btnSaveClose").PerformClick();
+                    });
+                    Handle(main, "lvwMovies_DoubleClick");
+                });
+            }
+            finally
+            {
+                Run(() => Thread.CurrentThread.CurrentCulture = culture);
+                File.Delete(file);
+            }
+            Assert.Equal(new[] { new[] { "Beach", "05/25/2024 10:20:30" } }, Query("SELECT title, capDate FROM movies"));
+            Assert.Empty(Messages);
         }
     }
 }

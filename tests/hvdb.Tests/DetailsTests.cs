@@ -76,6 +76,22 @@ namespace hvdb.Tests
         }
 
         [Fact]
+        public void Loading_another_clip_lists_each_place_and_person_once_and_selects_its_own()
+        {
+            Run(() =>
+            {
+                frmMovieDetails details = Open(MainWithClip());
+                Query("INSERT INTO movies (filebase, filename, capDate, addDate, place, shooter) VALUES ('/clips', 'b.avi', '2024-05-02 10:20:30', '2024-06-02 08:00:00', 1, 1)");
+                details.set_ID(2);
+                Assert.Equal(new[] { "<Ej valt>", "Home" }, C<ComboBox>(details, "cboPlace").Items.Cast<AddValue>().Select(v => v.Display));
+                Assert.Equal(new[] { "<Ej valt>", "Anna" }, C<ComboBox>(details, "cboShooter").Items.Cast<AddValue>().Select(v => v.Display));
+                Assert.Equal("Home", C<ComboBox>(details, "cboPlace").Text);
+                Assert.Equal("Anna", C<ComboBox>(details, "cboShooter").Text);
+            });
+            Assert.Empty(Messages);
+        }
+
+        [Fact]
         public void New_people_tags_places_and_shooters_are_stored_and_chosen()
         {
             Run(() =>

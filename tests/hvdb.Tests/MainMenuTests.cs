@@ -83,7 +83,7 @@ namespace hvdb.Tests
             Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + port);
             Language sv = new Language();
 
-            foreach (string latest in new[] { "1.0.0.0", "1.1.0.0" })
+            foreach (string latest in new[] { "1.0.0.0", "1.10.0.0" })
             {
                 Process server = UpdateServer(latest, port);
                 try
@@ -101,7 +101,10 @@ namespace hvdb.Tests
                     server.WaitForExit();
                 }
             }
-            Assert.Equal(new[] { sv.ctrl_menu_update + ": " + sv.update_no, sv.ctrl_menu_update + ": " + sv.update_available + "\n\n1.1.0" }, Messages);
+            // With no server to answer, the error is shown and the program goes on.
+            Run(() => Call(new frmMain(), "check_update"));
+            Assert.Equal(new[] { sv.ctrl_menu_update + ": " + sv.update_no, sv.ctrl_menu_update + ": " + sv.update_available + "\n\n1.10.0" }, Messages.Take(2));
+            Assert.StartsWith(": " + sv.query_error, Messages[2]);
         }
 
         /// <summary>Starts the update server stand-in and waits until it answers.</summary>

@@ -54,6 +54,23 @@ namespace hvdb.Tests
         }
 
         [Fact]
+        public void A_failed_statement_leaves_the_connection_closed_for_the_next_one()
+        {
+            NewCatalogue();
+            Run(() =>
+            {
+                frmMain main = new frmMain();
+                SQLquery sq = new SQLquery();
+                foreach (System.Func<string, frmMain, bool> statement in new System.Func<string, frmMain, bool>[] { sq.update, sq.insert, sq.delete })
+                {
+                    Assert.False(statement("DELETE FROM `nothing`", main));
+                    Assert.True(sq.update("UPDATE `tags` SET `tag` = ''", main), sq.error);
+                }
+            });
+            Assert.Empty(Messages);
+        }
+
+        [Fact]
         public void A_missing_catalogue_is_reported_and_the_list_stays_empty()
         {
             NewCatalogue();
