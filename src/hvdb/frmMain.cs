@@ -30,8 +30,8 @@ namespace hvdb
 			InitializeComponent();
 			myConn = new DBconnection();
 			retrieve_database();
-			u_l = Sett.Default.default_lang;
-			default_path = Sett.Default.default_location;
+			u_l = Settings.Default.default_lang;
+			default_path = Settings.Default.default_location;
 			set_control_texts(u_l);
 			objMovieDetails = new frmMovieDetails(this, 0);
 		}
@@ -75,8 +75,8 @@ namespace hvdb
 			lblLanguage.Text = lang.lang_set;
 
 			u_l = l;
-			Sett.Default.default_lang = l;
-			Sett.Default.Save();
+			Settings.Default.default_lang = l;
+			Settings.Default.Save();
 		}
 
 		private string secs_to_mins(int seconds)
@@ -171,17 +171,17 @@ namespace hvdb
 
 		private void scanToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			frmSearchFilters fsf = new frmSearchFilters(Sett.Default.default_exclude_dirs, Sett.Default.default_include_types, default_path, this);
+			frmSearchFilters fsf = new frmSearchFilters(Settings.Default.default_exclude_dirs, Settings.Default.default_include_types, default_path, this);
 			DialogResult res = fsf.ShowDialog();
 
 			if (res == DialogResult.OK)
 			{
-				Sett.Default.default_exclude_dirs = fsf.txt1.Text;
-				Sett.Default.default_include_types = fsf.txt2.Text;
+				Settings.Default.default_exclude_dirs = fsf.txt1.Text;
+				Settings.Default.default_include_types = fsf.txt2.Text;
 				default_path = fsf.txtFolder.Text.ToString();
 
-				Sett.Default.default_location = default_path;
-				Sett.Default.Save();
+				Settings.Default.default_location = default_path;
+				Settings.Default.Save();
 
 				scanToolStripMenuItem.Enabled = false;
 

@@ -59,16 +59,16 @@ namespace hvdb.Tests
                 Assert.Equal("English", Get<ToolStripStatusLabel>(main, "lblLanguage").Text);
                 Assert.False(Get<ToolStripMenuItem>(main, "englishToolStripMenuItem").Enabled);
                 Assert.True(Get<ToolStripMenuItem>(main, "swedishToolStripMenuItem").Enabled);
-                Sett.Default.Reload();
-                Assert.Equal("en", Sett.Default.default_lang);
+                Settings.Default.Reload();
+                Assert.Equal("en", Settings.Default.default_lang);
                 Assert.Equal("Title", Get<ColumnHeader>(new frmMain(), "clnTitle").Text);
 
                 Handle(main, "swedishToolStripMenuItem_Click");
                 Assert.Equal("Titel", Get<ColumnHeader>(main, "clnTitle").Text);
                 Assert.Equal("Arkiv", Get<ToolStripMenuItem>(main, "fileToolStripMenuItem").Text);
                 Assert.False(Get<ToolStripMenuItem>(main, "swedishToolStripMenuItem").Enabled);
-                Sett.Default.Reload();
-                Assert.Equal("sv", Sett.Default.default_lang);
+                Settings.Default.Reload();
+                Assert.Equal("sv", Settings.Default.default_lang);
             });
         }
 

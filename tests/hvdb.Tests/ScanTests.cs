@@ -27,7 +27,7 @@ namespace hvdb.Tests
                 {
                     frmMain main = new frmMain();
                     // The next start reads what this one saved.
-                    Sett.Default.Reload();
+                    Settings.Default.Reload();
                     string offered = null;
                     When<frmSearchFilters>(f =>
                     {
@@ -46,10 +46,10 @@ namespace hvdb.Tests
                         .Select(row => row.Text + " " + row.SubItems[5].Text).OrderBy(s => s).ToArray();
                     Assert.Equal(new[] { "0 " + Path.Combine(dir, "sub") + "\\deeper.mp4", "0 " + dir + "\\new.avi" }, found);
                     Assert.Equal("avi|mpg|mpeg|mov|mp4|wmv", offered);
-                    Sett.Default.Reload();
-                    Assert.Equal(dir, Sett.Default.default_location);
-                    Assert.Equal("skip", Sett.Default.default_exclude_dirs);
-                    Assert.Equal("avi|mp4", Sett.Default.default_include_types);
+                    Settings.Default.Reload();
+                    Assert.Equal(dir, Settings.Default.default_location);
+                    Assert.Equal("skip", Settings.Default.default_exclude_dirs);
+                    Assert.Equal("avi|mp4", Settings.Default.default_include_types);
                 });
             }
             finally

@@ -3,11 +3,11 @@ namespace hvdb.Properties
     /// <summary>
     /// The user's saved choices: language, the folder to scan and its filters.
     /// </summary>
-    public sealed partial class Sett : System.Configuration.ApplicationSettingsBase
+    public sealed partial class Settings : System.Configuration.ApplicationSettingsBase
     {
-        private static Sett defaultInstance = ((Sett)(System.Configuration.ApplicationSettingsBase.Synchronized(new Sett())));
+        private static Settings defaultInstance = ((Settings)(System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
 
-        public static Sett Default
+        public static Settings Default
         {
             get { return defaultInstance; }
         }
