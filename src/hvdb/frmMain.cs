@@ -176,8 +176,8 @@ namespace hvdb
 
 			if (res == DialogResult.OK)
 			{
-				Settings.Default.default_exclude_dirs = fsf.txt1.Text;
-				Settings.Default.default_include_types = fsf.txt2.Text;
+				Settings.Default.default_exclude_dirs = fsf.txtExclude.Text;
+				Settings.Default.default_include_types = fsf.txtInclude.Text;
 				default_path = fsf.txtFolder.Text.ToString();
 
 				Settings.Default.default_location = default_path;
@@ -185,7 +185,7 @@ namespace hvdb
 
 				scanToolStripMenuItem.Enabled = false;
 
-				FileSearch fs = new FileSearch(this, default_path, fsf.txt1.Text, fsf.txt2.Text);
+				FileSearch fs = new FileSearch(this, default_path, fsf.txtExclude.Text, fsf.txtInclude.Text);
 
 				pgbMain.Visible = true;
 

@@ -18,9 +18,9 @@ namespace hvdb
             this.lblFolder = new System.Windows.Forms.Label();
             this.txtFolder = new System.Windows.Forms.TextBox();
             this.lblExclude = new System.Windows.Forms.Label();
-            this.txt1 = new System.Windows.Forms.TextBox();
+            this.txtExclude = new System.Windows.Forms.TextBox();
             this.lblInclude = new System.Windows.Forms.Label();
-            this.txt2 = new System.Windows.Forms.TextBox();
+            this.txtInclude = new System.Windows.Forms.TextBox();
             this.btnOK = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
             this.SuspendLayout();
@@ -46,12 +46,12 @@ namespace hvdb
             this.lblExclude.Name = "lblExclude";
             this.lblExclude.TabIndex = 2;
             // 
-            // txt1
+            // txtExclude
             // 
-            this.txt1.Location = new System.Drawing.Point(160, 38);
-            this.txt1.Name = "txt1";
-            this.txt1.Size = new System.Drawing.Size(260, 20);
-            this.txt1.TabIndex = 3;
+            this.txtExclude.Location = new System.Drawing.Point(160, 38);
+            this.txtExclude.Name = "txtExclude";
+            this.txtExclude.Size = new System.Drawing.Size(260, 20);
+            this.txtExclude.TabIndex = 3;
             // 
             // lblInclude
             // 
@@ -60,12 +60,12 @@ namespace hvdb
             this.lblInclude.Name = "lblInclude";
             this.lblInclude.TabIndex = 4;
             // 
-            // txt2
+            // txtInclude
             // 
-            this.txt2.Location = new System.Drawing.Point(160, 64);
-            this.txt2.Name = "txt2";
-            this.txt2.Size = new System.Drawing.Size(260, 20);
-            this.txt2.TabIndex = 5;
+            this.txtInclude.Location = new System.Drawing.Point(160, 64);
+            this.txtInclude.Name = "txtInclude";
+            this.txtInclude.Size = new System.Drawing.Size(260, 20);
+            this.txtInclude.TabIndex = 5;
             // 
             // btnOK
             // 
@@ -95,9 +95,9 @@ namespace hvdb
             this.Controls.Add(this.lblFolder);
             this.Controls.Add(this.txtFolder);
             this.Controls.Add(this.lblExclude);
-            this.Controls.Add(this.txt1);
+            this.Controls.Add(this.txtExclude);
             this.Controls.Add(this.lblInclude);
-            this.Controls.Add(this.txt2);
+            this.Controls.Add(this.txtInclude);
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.btnCancel);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
@@ -114,9 +114,9 @@ namespace hvdb
         private System.Windows.Forms.Label lblFolder;
         public System.Windows.Forms.TextBox txtFolder;
         private System.Windows.Forms.Label lblExclude;
-        public System.Windows.Forms.TextBox txt1;
+        public System.Windows.Forms.TextBox txtExclude;
         private System.Windows.Forms.Label lblInclude;
-        public System.Windows.Forms.TextBox txt2;
+        public System.Windows.Forms.TextBox txtInclude;
         private System.Windows.Forms.Button btnOK;
         private System.Windows.Forms.Button btnCancel;
     }

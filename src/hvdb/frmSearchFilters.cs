@@ -15,8 +15,8 @@ namespace hvdb
         {
             InitializeComponent();
             lang = parent.lang;
-            txt1.Text = exclude;
-            txt2.Text = include;
+            txtExclude.Text = exclude;
+            txtInclude.Text = include;
             txtFolder.Text = folder;
             set_control_texts();
         }

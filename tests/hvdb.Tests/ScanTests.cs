@@ -31,10 +31,10 @@ namespace hvdb.Tests
                     string offered = null;
                     When<frmSearchFilters>(f =>
                     {
-                        offered = f.txt2.Text;
+                        offered = f.txtInclude.Text;
                         f.txtFolder.Text = dir;
-                        f.txt1.Text = "skip";
-                        f.txt2.Text = "avi|mp4";
+                        f.txtExclude.Text = "skip";
+                        f.txtInclude.Text = "avi|mp4";
                         f.AcceptButton.PerformClick();
                     });
                     Handle(main, "scanToolStripMenuItem_Click");
