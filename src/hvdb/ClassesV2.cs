@@ -387,7 +387,7 @@ namespace hvdb
         public string checking = "Kollar";
         public string found = "Hittade";
         public string searching = "Söker";
-        public string searh_filters = "Sökfilter";
+        public string search_filters = "Sökfilter";
         public string exclude_dirs = "Exkludera underkataloger";
         public string include_types = "Inkludera filtyper";
         public string update_available = "Det finns en uppdatering! Vill du ladda ner den nu?";
@@ -461,7 +461,7 @@ namespace hvdb
                 checking = "Kollar";
                 found = "Hittade";
                 searching = "Söker";
-                searh_filters = "Sökfilter";
+                search_filters = "Sökfilter";
                 exclude_dirs = "Exkludera underkataloger";
                 include_types = "Inkludera filtyper";    
                 update_available = "Det finns en uppdatering! Vill du ladda ner den nu?";
@@ -529,7 +529,7 @@ namespace hvdb
                 checking = "Checking";
                 found = "Found";
                 searching = "Searching";
-                searh_filters = "Search filters";
+                search_filters = "Search filters";
                 exclude_dirs = "Exclude sub folders";
                 include_types = "Include file types";
                 update_available = "There's an update available. Do you want to download it?";

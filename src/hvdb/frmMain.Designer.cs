@@ -115,7 +115,7 @@ namespace hvdb
 			// 
 			this.cxiOpen.Name = "cxiOpen";
 			resources.ApplyResources(this.cxiOpen, "cxiOpen");
-			this.cxiOpen.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+			this.cxiOpen.Click += new System.EventHandler(this.cxiOpen_Click);
 			// 
 			// toolStripSeparator4
 			// 

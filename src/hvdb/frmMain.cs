@@ -164,7 +164,7 @@ namespace hvdb
 			}
 		}
 
-		private void toolStripMenuItem1_Click(object sender, EventArgs e)
+		private void cxiOpen_Click(object sender, EventArgs e)
 		{
 			Process.Start(lvwMovies.SelectedItems[0].SubItems[5].Text.ToString());
 		}

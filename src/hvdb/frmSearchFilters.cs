@@ -23,7 +23,7 @@ namespace hvdb
 
         private void set_control_texts()
         {
-            this.Text           = lang.searh_filters;
+            this.Text           = lang.search_filters;
             lblFolder.Text      = lang.ctrl_file_path;
             lblExclude.Text     = lang.exclude_dirs;
             lblInclude.Text     = lang.include_types;
