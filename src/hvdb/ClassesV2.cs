@@ -68,7 +68,7 @@ namespace hvdb
                 // them, whatever the separator and whether or not dir ends with one. So only
                 // immediate subfolders of dir can be excluded, and only by exact, case-sensitive
                 // match. An empty exclude string yields dir itself, which matches no subfolder.
-                exclude[i] = Path.Combine(dir, exclude[i].ToString());
+                exclude[i] = Path.Combine(dir, exclude[i]);
             }
                        
             // search the folders specified, and then search the selected folder
@@ -84,16 +84,16 @@ namespace hvdb
 	        catch (Exception e) {
                 // A failure here, such as an unreadable root, is only logged. The scan goes on
                 // with whatever was collected.
-                System.Diagnostics.Debug.WriteLine(e.Message.ToString());
+                System.Diagnostics.Debug.WriteLine(e.Message);
             }
             
-            parent.search_label = parent.lang.found + ": " + (f_files.Count).ToString();
+            parent.search_label = parent.lang.found + ": " + f_files.Count.ToString();
             parent.backWorker.ReportProgress(10);
             
             // Spreads 85 percentage points over the files after the 10 already shown. With 170
             // files each step is 0.5, so file 100 reports 10 + 0.5 * 100 = 60. With no files the
             // double division gives infinity, but the loop never uses it.
-            double total_progress = Convert.ToDouble(85) / Convert.ToDouble(int.Parse(f_files.Count.ToString()));
+            double total_progress = 85.0 / f_files.Count;
             int add_progress = 10;
             int progress = 10;
             // This local counter hides the items field, which is why the list is reached as
@@ -107,7 +107,7 @@ namespace hvdb
                 FileProperty m = (FileProperty)f_files[i];
                 // Only files not yet catalogued become rows. The folder and the name with
                 // extension are passed separately.
-                if(!parent.movie_added(m.dir.ToString(),m.file + m.extension)){
+                if(!parent.movie_added(m.dir,m.file + m.extension)){
                     
                     ListViewItem lvi_add = new ListViewItem();
                     lvi_add.Text = "0";
@@ -136,7 +136,7 @@ namespace hvdb
                 }
                 
             }
-            parent.search_label = parent.lang.added + ": " + (items).ToString();
+            parent.search_label = parent.lang.added + ": " + items.ToString();
             
             // Hands over the list object itself, not a copy.
             parent.f_files = this.items;
@@ -160,7 +160,7 @@ namespace hvdb
                     //find the folder in the exclude array
                     foreach (string ex in exclude)
                     {
-                        if (folder[i].ToString() == ex)
+                        if (folder[i] == ex)
                         {
                             do_directory = false;
                         }
@@ -169,8 +169,8 @@ namespace hvdb
                     // if the folder is not excluded, search it
                     if (do_directory == true)
                     {
-                        search_dir(folder[i].ToString(), filter, exclude);
-                        search_files(folder[i].ToString(), filter);
+                        search_dir(folder[i], filter, exclude);
+                        search_files(folder[i], filter);
                     }
                     
                 }
@@ -201,7 +201,7 @@ namespace hvdb
                     {
                     
                         // Both times are stored as culture-formatted strings, not as DateTime.
-                        f_files.Add(new FileProperty(files[i], File.GetLastWriteTime(files[i].ToString()).ToString(), File.GetCreationTime(files[i].ToString()).ToString(), dir));
+                        f_files.Add(new FileProperty(files[i], File.GetLastWriteTime(files[i]).ToString(), File.GetCreationTime(files[i]).ToString(), dir));
                     } 
                 
                 }
@@ -564,7 +564,7 @@ namespace hvdb
             {
                 // Creating the connection does not open the file, so a missing database only shows
                 // up at connect(). The Jet 4.0 provider exists only for 32-bit processes.
-                conn = new OleDbConnection("PROVIDER=Microsoft.Jet.OLEDB.4.0;Data Source = " + System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData).ToString() + @"\Home Video Database\Database.mdb");
+                conn = new OleDbConnection("PROVIDER=Microsoft.Jet.OLEDB.4.0;Data Source = " + System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + @"\Home Video Database\Database.mdb");
             }
             catch (Exception e)
             {
@@ -626,13 +626,13 @@ namespace hvdb
             // to be a real date.
             m = System.Text.RegularExpressions.Regex.Match(file, "([0-9]{4}-[0-9]{2}-[0-9]{2})");
             if(m.Success){
-                dateFromName = m.Value.ToString();
+                dateFromName = m.Value;
             }
             
             m = System.Text.RegularExpressions.Regex.Match(file, "([0-9]{2}_[0-9]{2}_[0-9]{2})");
             if(m.Success){
                 // For example, 14_05_09 in a name becomes 14:05:09.
-                timeFromName = m.Value.ToString().Replace("_", ":");
+                timeFromName = m.Value.Replace("_", ":");
             }
             
         }

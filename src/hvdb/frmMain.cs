@@ -94,9 +94,9 @@ namespace hvdb
 		public int mins_to_secs(string mins)
 		{
 			int i = 1;
-			if (mins.Length == (1 + 4)) i = 2;
-			else if (mins.Length == (1 + 5)) i = 3;
-			else if (mins.Length == (1 + 6)) i = 4;
+			if (mins.Length == 5) i = 2;
+			else if (mins.Length == 6) i = 3;
+			else if (mins.Length == 7) i = 4;
 
 			Debug.WriteLine(i);
 
@@ -116,11 +116,11 @@ namespace hvdb
 				if (lvwMovies.SelectedItems[0].ForeColor == Color.Green)
 				{
 					// ACTION WITH NEW FILES //
-					string fbase = Path.GetDirectoryName(lvwMovies.SelectedItems[0].SubItems[5].Text.ToString());
-					string fn = Path.GetFileName(lvwMovies.SelectedItems[0].SubItems[5].Text.ToString());
-					string flen = lvwMovies.SelectedItems[0].SubItems[2].Text.ToString();
-					string fdate = lvwMovies.SelectedItems[0].SubItems[1].Text.ToString();
-					string fpath = lvwMovies.SelectedItems[0].SubItems[5].Text.ToString();
+					string fbase = Path.GetDirectoryName(lvwMovies.SelectedItems[0].SubItems[5].Text);
+					string fn = Path.GetFileName(lvwMovies.SelectedItems[0].SubItems[5].Text);
+					string flen = lvwMovies.SelectedItems[0].SubItems[2].Text;
+					string fdate = lvwMovies.SelectedItems[0].SubItems[1].Text;
+					string fpath = lvwMovies.SelectedItems[0].SubItems[5].Text;
 					string fchange = File.GetLastWriteTime(fpath).ToString();
 					string fcreate = File.GetCreationTime(fpath).ToString();
 
@@ -158,7 +158,7 @@ namespace hvdb
 				}
 				else
 				{
-					objMovieDetails = new frmMovieDetails(this, int.Parse(lvwMovies.SelectedItems[0].SubItems[0].Text.ToString()));
+					objMovieDetails = new frmMovieDetails(this, int.Parse(lvwMovies.SelectedItems[0].SubItems[0].Text));
 					objMovieDetails.ShowDialog();
 				}
 			}
@@ -166,7 +166,7 @@ namespace hvdb
 
 		private void cxiOpen_Click(object sender, EventArgs e)
 		{
-			Process.Start(lvwMovies.SelectedItems[0].SubItems[5].Text.ToString());
+			Process.Start(lvwMovies.SelectedItems[0].SubItems[5].Text);
 		}
 
 		private void scanToolStripMenuItem_Click(object sender, EventArgs e)
@@ -178,7 +178,7 @@ namespace hvdb
 			{
 				Settings.Default.default_exclude_dirs = fsf.txtExclude.Text;
 				Settings.Default.default_include_types = fsf.txtInclude.Text;
-				default_path = fsf.txtFolder.Text.ToString();
+				default_path = fsf.txtFolder.Text;
 
 				Settings.Default.default_location = default_path;
 				Settings.Default.Save();
@@ -222,12 +222,11 @@ namespace hvdb
 
 		private void bw_progChanged(object sender, ProgressChangedEventArgs e)
 		{
-			BackgroundWorker worker = (BackgroundWorker)sender;
 			lblFound.Visible = true;
 
-			if (!( int.Parse(e.ProgressPercentage.ToString()) >= 100 || int.Parse(e.ProgressPercentage.ToString()) <= 0))
+			if (!(e.ProgressPercentage >= 100 || e.ProgressPercentage <= 0))
 			{
-				pgbMain.Value = int.Parse(e.ProgressPercentage.ToString());
+				pgbMain.Value = e.ProgressPercentage;
 
 				lblFound.Text = search_label;
 			}
@@ -462,7 +461,7 @@ namespace hvdb
 				ch = DateTime.Parse(ch).ToString("yyyy-MM-dd HH:mm:ss");
 				cr = DateTime.Parse(cr).ToString("yyyy-MM-dd HH:mm:ss");
 
-				bool res = sq.insert("INSERT INTO `movies` (`filebase`, `filename`, `shooter`, `place`, `capDate`, `changeDate`, `createDate`, `length`, `addDate`) VALUES ('" + fb + "', '" + fn + "', 0, 0, #" + ca + "#, #" + ch + "#, #" + cr + "#, " + l.ToString() + ", #" + dnow + "#)", this);
+				sq.insert("INSERT INTO `movies` (`filebase`, `filename`, `shooter`, `place`, `capDate`, `changeDate`, `createDate`, `length`, `addDate`) VALUES ('" + fb + "', '" + fn + "', 0, 0, #" + ca + "#, #" + ch + "#, #" + cr + "#, " + l.ToString() + ", #" + dnow + "#)", this);
 			}
 			catch (Exception ex)
 			{
@@ -511,7 +510,7 @@ namespace hvdb
 			{
 				SQLquery sq = new SQLquery();
 
-				bool res = sq.delete("DELETE FROM `movies` WHERE `ID` = " + id.ToString(), this);
+				sq.delete("DELETE FROM `movies` WHERE `ID` = " + id.ToString(), this);
 			}
 			catch (Exception ex)
 			{

@@ -81,12 +81,11 @@ namespace hvdb
             // The integer division above already drops the remainder, so this floor does nothing
             // extra. Example: 125 seconds gives 2 minutes, and 125 - 120 = 5 seconds, shown as
             // "2:05".
-            double d = Math.Floor(minutes);
-            minutes = d;
+            minutes = Math.Floor(minutes);
 
             // Seconds
             double seconds2;
-            seconds2 = (double)seconds - (minutes * 60);
+            seconds2 = seconds - (minutes * 60);
             
             // Return
             if (Math.Round(seconds2,0) < 10)
@@ -132,7 +131,7 @@ namespace hvdb
         private void btnPlay_Click(object sender, EventArgs e)
         {
             // Opens the file with the player associated to it
-            System.Diagnostics.Process.Start(txtFilename.Text.ToString());
+            System.Diagnostics.Process.Start(txtFilename.Text);
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
@@ -167,8 +166,8 @@ namespace hvdb
         private void addPerson(int index)
         {
             ListViewItem lvi = new ListViewItem();
-            lvi.Text = lvwPersons.Items[index].SubItems[0].Text.ToString();
-            lvi.SubItems.Add(lvwPersons.Items[index].SubItems[1].Text.ToString());
+            lvi.Text = lvwPersons.Items[index].SubItems[0].Text;
+            lvi.SubItems.Add(lvwPersons.Items[index].SubItems[1].Text);
             lvwPersonsUsed.Items.Add(lvi);
             lvwPersons.Items.Remove(lvwPersons.Items[index]);
         }
@@ -176,8 +175,8 @@ namespace hvdb
         private void removePerson(int index)
         {
             ListViewItem lvi = new ListViewItem();
-            lvi.Text = lvwPersonsUsed.Items[index].SubItems[0].Text.ToString();
-            lvi.SubItems.Add(lvwPersonsUsed.Items[index].SubItems[1].Text.ToString());
+            lvi.Text = lvwPersonsUsed.Items[index].SubItems[0].Text;
+            lvi.SubItems.Add(lvwPersonsUsed.Items[index].SubItems[1].Text);
             lvwPersons.Items.Add(lvi);
             lvwPersonsUsed.Items.Remove(lvwPersonsUsed.Items[index]);
         }
@@ -185,8 +184,8 @@ namespace hvdb
         private void addTag(int index)
         {
             ListViewItem lvi = new ListViewItem();
-            lvi.Text = lvwKeywords.Items[index].SubItems[0].Text.ToString();
-            lvi.SubItems.Add(lvwKeywords.Items[index].SubItems[1].Text.ToString());
+            lvi.Text = lvwKeywords.Items[index].SubItems[0].Text;
+            lvi.SubItems.Add(lvwKeywords.Items[index].SubItems[1].Text);
             lvwKeywordsUsed.Items.Add(lvi);
             lvwKeywords.Items.Remove(lvwKeywords.Items[index]);
         }
@@ -194,8 +193,8 @@ namespace hvdb
         private void removeTag(int index)
         {
             ListViewItem lvi = new ListViewItem();
-            lvi.Text = lvwKeywordsUsed.Items[index].SubItems[0].Text.ToString();
-            lvi.SubItems.Add(lvwKeywordsUsed.Items[index].SubItems[1].Text.ToString());
+            lvi.Text = lvwKeywordsUsed.Items[index].SubItems[0].Text;
+            lvi.SubItems.Add(lvwKeywordsUsed.Items[index].SubItems[1].Text);
             lvwKeywords.Items.Add(lvi);
             lvwKeywordsUsed.Items.Remove(lvwKeywordsUsed.Items[index]);
         }
@@ -787,7 +786,6 @@ namespace hvdb
             try
             {
                 SQLquery sql = new SQLquery();
-                Boolean works;
                 String keeper = "False";
                 String indoor = "False";
                 String locked = "False";
@@ -807,7 +805,7 @@ namespace hvdb
                 // date in txtDate is read in the culture's format and wrapped in # delimiters as
                 // yyyy-MM-dd, which Jet reads the same in every culture. Title and description
                 // have their single quotes doubled by sql_escape.
-                works = sql.update("UPDATE `movies` SET `title` = '" + sql_escape(txtTitle.Text) + "', `description` = '" + sql_escape(txtDescription.Text)
+                sql.update("UPDATE `movies` SET `title` = '" + sql_escape(txtTitle.Text) + "', `description` = '" + sql_escape(txtDescription.Text)
                     + "', `shooter` = " + cboShooter.SelectedValue + ", `place` = " + cboPlace.SelectedValue
                     + ", `important` = " + keeper + ", `indoor` = " + indoor + ", `capDate` = #" + DateTime.Parse(txtDate.Text).ToString("yyyy-MM-dd HH:mm:ss") + "#, `length` = " + parent.mins_to_secs(txtLength.Text) + ", `locked` = " + locked
                     + " WHERE `ID` = " + id, parent);
@@ -818,22 +816,22 @@ namespace hvdb
                 // The clip's person links are rebuilt from scratch: every existing link row is
                 // deleted, then one row is inserted for each entry now in the used list.
                 // SubItems[1] of each entry holds the person ID.
-                works = sql.delete("DELETE FROM `movie_people` WHERE `movie` = " + id, parent);
+                sql.delete("DELETE FROM `movie_people` WHERE `movie` = " + id, parent);
                 int item_count1 = lvwPersonsUsed.Items.Count;
                 for (int i = 0; i < item_count1; i++)
                 {
-                    works = sql.insert("INSERT INTO `movie_people` (`movie`, `people`) VALUES (" + id + ", "
-                        + lvwPersonsUsed.Items[i].SubItems[1].Text.ToString() + ")", parent);
+                    sql.insert("INSERT INTO `movie_people` (`movie`, `people`) VALUES (" + id + ", "
+                        + lvwPersonsUsed.Items[i].SubItems[1].Text + ")", parent);
                 }
 
                 // The tag links are rebuilt the same way: every tag row for this clip is deleted,
                 // then one row is inserted for each entry in the used list.
-                works = sql.delete("DELETE FROM `movie_tags` WHERE `movie` = " + id, parent);
+                sql.delete("DELETE FROM `movie_tags` WHERE `movie` = " + id, parent);
                 int item_count2 = lvwKeywordsUsed.Items.Count;
                 for (int i = 0; i < item_count2; i++)
                 {
-                    works = sql.insert("INSERT INTO `movie_tags` (`movie`, `tag`) VALUES (" + id + ", "
-                        + lvwKeywordsUsed.Items[i].SubItems[1].Text.ToString() + ")", parent);
+                    sql.insert("INSERT INTO `movie_tags` (`movie`, `tag`) VALUES (" + id + ", "
+                        + lvwKeywordsUsed.Items[i].SubItems[1].Text + ")", parent);
                 }
             }
             catch (Exception ex)
@@ -847,7 +845,7 @@ namespace hvdb
             try
             {
                 SQLquery sql = new SQLquery();
-                Boolean works = sql.insert("INSERT INTO `people` (`person`) VALUES ('" + sql_escape(value) + "')", parent);
+                sql.insert("INSERT INTO `people` (`person`) VALUES ('" + sql_escape(value) + "')", parent);
                 // The new row's ID is taken as the highest ID in the table. last_id returns the
                 // last ID of a query ordered by ascending ID, and returns 0 if the query fails.
                 int lastid = last_id("people");
@@ -896,7 +894,7 @@ namespace hvdb
             try
             {
                 SQLquery sql = new SQLquery();
-                Boolean works = sql.insert("INSERT INTO `tags` (`tag`) VALUES ('" + sql_escape(value) + "')", parent);
+                sql.insert("INSERT INTO `tags` (`tag`) VALUES ('" + sql_escape(value) + "')", parent);
                 int lastid = last_id("tags");
                 ListViewItem lvi = new ListViewItem();
                 lvi.Text = value;
@@ -915,7 +913,7 @@ namespace hvdb
             try
             {
                 SQLquery sql = new SQLquery();
-                Boolean works = sql.insert("INSERT INTO `places` (`place`) VALUES ('" + sql_escape(value) + "')", parent);
+                sql.insert("INSERT INTO `places` (`place`) VALUES ('" + sql_escape(value) + "')", parent);
                 int lastid = last_id("places");
 
                 locations.Add(new AddValue(value, lastid));
